@@ -408,12 +408,12 @@ namespace PLR
         }
 
         /// <summary>
-        /// Returns the text after the last backslash: "C:\\docs\\a.txt" gives "a.txt". A path
-        /// ending in a backslash gives "".
+        /// Returns the text after the last folder separator, '\\' or '/': "C:\\docs\\a.txt" gives
+        /// "a.txt". A path ending in a separator gives "".
         /// </summary>
         public string getFilename(string path)
         {
-            return path.Split('\\').Last();
+            return path.Split('\\', '/').Last();
         }
 
         public AddBulkArticle()
@@ -602,8 +602,7 @@ namespace PLR
 
         private void Word_To_RTF(string src, string dest)
         {
-            var wordApplication = (Word.Application)Activator.CreateInstance(
-                Type.GetTypeFromCLSID(new Guid("000209FF-0000-0000-C000-000000000046")));
+            var wordApplication = new Word.Application();
             object sourceFile = src;
             object destFile = dest;
             object missing = Type.Missing;

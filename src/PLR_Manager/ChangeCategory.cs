@@ -276,7 +276,7 @@ namespace PLR_Manager
 
                 var Article = txtArticleTitle.Text;
 
-                string tagetFilePath = ("C:\\PLR");
+                string tagetFilePath = ("C:\\\\PLR");
 
                 string targetFile = Path.Combine(tagetFilePath, "Articles");
                 targetFile = targetFile + "\\" + Cat + "\\" + openFileDialog_Browse.SafeFileName;

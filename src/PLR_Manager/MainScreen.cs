@@ -71,6 +71,9 @@ namespace PLR_Manager
                     lstArticle.DataSource = dataSet13.Tables["Articles"];
                     lstArticle.DisplayMember = "Title";
                     lstArticle.ValueMember = "Title";
+                    // Windows selects the first item of a newly bound list, and the lookup below reads it.
+                    // Mono's ListBox leaves the list unselected, so the first item is selected here.
+                    if (lstArticle.Items.Count > 0) lstArticle.SelectedIndex = 0;
 
                     if (lstArticle.SelectedValue != null && lstArticle.SelectedValue.ToString() != "System.Data.DataRowView")
                     {
@@ -96,6 +99,7 @@ namespace PLR_Manager
                     lstArticle.DataSource = dataSet13.Tables["Articles"];
                     lstArticle.DisplayMember = "Title";
                     lstArticle.ValueMember = "Title";
+                    if (lstArticle.Items.Count > 0) lstArticle.SelectedIndex = 0;
 
                     if (lstArticle.SelectedValue != null && lstArticle.SelectedValue.ToString() != "System.Data.DataRowView")
                     {
@@ -216,6 +220,7 @@ namespace PLR_Manager
                         lstArticle.DataSource = dataSet13.Tables["Articles"];
                         lstArticle.DisplayMember = "Title";
                         lstArticle.ValueMember = "Title";
+                        if (lstArticle.Items.Count > 0) lstArticle.SelectedIndex = 0;
 
                         if (lstArticle.SelectedValue != null && lstArticle.SelectedValue.ToString() != "System.Data.DataRowView")
                         {
@@ -238,6 +243,7 @@ namespace PLR_Manager
                         lstArticle.DataSource = dataSet13.Tables["Articles"];
                         lstArticle.DisplayMember = "Title";
                         lstArticle.ValueMember = "Title";
+                        if (lstArticle.Items.Count > 0) lstArticle.SelectedIndex = 0;
 
                         if (lstArticle.SelectedValue != null && lstArticle.SelectedValue.ToString() != "System.Data.DataRowView")
                         {
@@ -284,6 +290,7 @@ namespace PLR_Manager
                     lstArticle.DataSource = dataSet13.Tables["Articles"];
                     lstArticle.DisplayMember = "Title";
                     lstArticle.ValueMember = "Title";
+                    if (lstArticle.Items.Count > 0) lstArticle.SelectedIndex = 0;
 
                     if (lstArticle.SelectedValue != null && lstArticle.SelectedValue.ToString() != "System.Data.DataRowView")
                     {
@@ -544,6 +551,7 @@ namespace PLR_Manager
 
                     lstSearch.DisplayMember = "Title";
                     lstSearch.ValueMember = "Title";
+                    if (lstSearch.Items.Count > 0) lstSearch.SelectedIndex = 0;
 
 
                     tcArticle.SelectedTab = tpSearch;
