@@ -452,6 +452,9 @@ namespace PLR
                     lstCategory.DataSource = dataSet11.Tables["Category"];
                     lstCategory.DisplayMember = "Category";
                     lstCategory.ValueMember = "Category";
+                    // Windows selects the first item of a newly bound list; Mono's ListBox leaves it
+                    // unselected, so the first item is selected here.
+                    if (lstCategory.Items.Count > 0) lstCategory.SelectedIndex = 0;
                     // SelectedValue is null when the Category table has no rows, so subcategories
                     // are loaded only when a category exists.
                     if (lstCategory.SelectedValue != null)

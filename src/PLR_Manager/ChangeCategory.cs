@@ -92,6 +92,9 @@ namespace PLR_Manager
                 lstCat.DataSource = dataSet11.Tables["Category"];
                 lstCat.DisplayMember = "Category";
                 lstCat.ValueMember = "Category";
+                // Windows selects the first item of a newly bound list; Mono's ListBox leaves it
+                // unselected, so the first item is selected here.
+                if (lstCat.Items.Count > 0) lstCat.SelectedIndex = 0;
 
                 oleDbDataAdapter1.SelectCommand.CommandText = "SELECT * FROM SubCategory WHERE Category=?";
                 oleDbDataAdapter1.SelectCommand.Parameters.Clear();

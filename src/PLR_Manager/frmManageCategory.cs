@@ -198,6 +198,7 @@ namespace PLR_Manager
                 lstCategory.DataSource = dataSet11.Tables["Category"];
                 lstCategory.DisplayMember = "Category";
                 lstCategory.ValueMember = "Category";
+                if (lstCategory.Items.Count > 0) lstCategory.SelectedIndex = 0;
                 lstCategory_SelectedIndexChanged(sender, e);
             }
             catch (Exception ex)

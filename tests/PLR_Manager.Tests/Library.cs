@@ -107,6 +107,27 @@ namespace PLR_Manager.Tests
             Find<Button>(form, button).PerformClick();
         }
 
+        /// <summary>Clicks an item of the main screen's menu, found by the names of its menu and its own.</summary>
+        public static void ClickMenu(Form form, string menu, string item)
+        {
+            ((ToolStripMenuItem)form.MainMenuStrip.Items[menu]).DropDownItems[item].PerformClick();
+        }
+
+        /// <summary>Selects only the items with these texts, as a click (and Ctrl+click) does.</summary>
+        public static void Pick(ListBox list, params string[] texts)
+        {
+            list.ClearSelected();
+            foreach (string text in texts)
+            {
+                list.SetSelected(list.FindStringExact(text), true);
+            }
+        }
+
+        public static string[] Texts(ListBox list)
+        {
+            return list.Items.Cast<object>().Select(list.GetItemText).ToArray();
+        }
+
         public static T OpenForm<T>() where T : Form
         {
             return Application.OpenForms.OfType<T>().Single();

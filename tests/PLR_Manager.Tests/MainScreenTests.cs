@@ -1,0 +1,216 @@
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace PLR_Manager.Tests
+{
+    public class MainScreenTests
+    {
+        private static MainScreen Open()
+        {
+            MainScreen main = new MainScreen();
+            main.Show();
+            return main;
+        }
+
+        private static string ShownText(MainScreen main)
+        {
+            return Ui.Find<RichTextBox>(main, "txtArticle").Text;
+        }
+
+        [Fact]
+        public void BrowseListsACategorysOwnArticlesThenASubcategorysThenShowsAnArticlesText()
+        {
+            using (Library library = new Library())
+            {
+                library.AddCategory("Health", "Fitness");
+                library.AddArticle("Health", "None", "Walk", "Walk daily.");
+                library.AddArticle("Health", "Fitness", "Run", "Run weekly.");
+                library.AddArticle("Health", "Fitness", "Swim", "Swim often.");
+                MainScreen main = Open();
+                ListBox articles = Ui.Find<ListBox>(main, "lstArticle");
+
+                Ui.Pick(Ui.Find<ListBox>(main, "lstCat"), "Health");
+                Assert.Equal(new[] { "Fitness" }, Ui.Texts(Ui.Find<ListBox>(main, "lstSubCat")));
+                Assert.Equal(new[] { "Walk" }, Ui.Texts(articles));
+
+                Ui.Pick(Ui.Find<ListBox>(main, "lstSubCat"), "Fitness");
+                Assert.Equal(new[] { "Run", "Swim" }, Ui.Texts(articles));
+
+                Ui.Pick(articles, "Swim");
+                Assert.Equal("Swim often.", ShownText(main));
+            }
+        }
+
+        [Fact]
+        public void SearchFindsTitlesAndTextsOfEachTermOnceAndShowsThePickedResult()
+        {
+            using (Library library = new Library())
+            {
+                library.AddCategory("Health");
+                library.AddArticle("All", "None", "Diet Tips", "Eat well.");
+                library.AddArticle("Health", "None", "Diet Tips", "Eat less.");
+                library.AddArticle("Health", "None", "Good Night", "Sleep early.");
+                library.AddArticle("Health", "None", "Walk", "Walk daily.");
+                MainScreen main = Open();
+                Ui.Find<TextBox>(main, "txtSearch").Text = "diet,sleep";
+
+                Assert.Empty(Ui.Messages(() => Ui.Click(main, "btnSearch")));
+                ListBox results = Ui.Find<ListBox>(main, "lstSearch");
+                Assert.Equal("tpSearch", Ui.Find<TabControl>(main, "tcArticle").SelectedTab.Name);
+                Assert.Equal(new[] { "Diet Tips", "Good Night" }, Ui.Texts(results));
+                Assert.Equal("Eat well.", ShownText(main));
+
+                Ui.Pick(results, "Good Night");
+                Assert.Equal("Sleep early.", ShownText(main));
+
+                Ui.Find<TextBox>(main, "txtSearch").Text = "";
+                Assert.Equal(new[] { "Please enter the search keyword" }, Ui.Messages(() => Ui.Click(main, "btnSearch")));
+                Ui.Find<TextBox>(main, "txtSearch").Text = "gardening";
+                Assert.Equal(new[] { "No articles present" }, Ui.Messages(() => Ui.Click(main, "btnSearch")));
+                Assert.Empty(results.Items);
+            }
+        }
+
+        [Fact]
+        public void SelectAllSelectsEveryItemOfTheActiveTabsList()
+        {
+            using (Library library = new Library())
+            {
+                library.AddArticle("All", "None", "Diet Tips", "Eat well.");
+                library.AddArticle("All", "None", "Diet Plans", "Plan meals.");
+                library.AddArticle("All", "None", "Walk", "Walk daily.");
+                MainScreen main = Open();
+
+                Ui.Click(main, "btnSelectAll");
+                Assert.Equal(3, Ui.Find<ListBox>(main, "lstArticle").SelectedItems.Count);
+
+                Ui.Find<TextBox>(main, "txtSearch").Text = "diet";
+                Ui.Click(main, "btnSearch");
+                Ui.Click(main, "btnSelectAll");
+                Assert.Equal(2, Ui.Find<ListBox>(main, "lstSearch").SelectedItems.Count);
+            }
+        }
+
+        [Fact]
+        public void CopyPutsTheShownTextOnTheClipboardAndRefusesBlankText()
+        {
+            using (Library library = new Library())
+            {
+                library.AddArticle("All", "None", "Diet Tips", "Eat well.");
+                MainScreen main = Open();
+
+                Assert.Equal(new[] { "Article content is copied to clipboard" }, Ui.Messages(() => Ui.Click(main, "btnCopy")));
+                Assert.Equal("Eat well.", Clipboard.GetText());
+
+                Ui.Find<RichTextBox>(main, "txtArticle").Text = "";
+                Assert.Equal(new[] { "Article content is blank, copy operation is not applicable" }, Ui.Messages(() => Ui.Click(main, "btnCopy")));
+            }
+        }
+
+        [Fact]
+        public void DeleteRemovesTheSelectedArticlesRowsAndFilesFromEitherTab()
+        {
+            using (Library library = new Library())
+            {
+                library.AddArticle("All", "None", "Diet Tips", "Eat well.");
+                library.AddArticle("All", "None", "Walk", "Walk daily.");
+                library.AddArticle("All", "None", "Good Night", "Sleep early.");
+                MainScreen main = Open();
+                ListBox articles = Ui.Find<ListBox>(main, "lstArticle");
+
+                Ui.Pick(articles, "Diet Tips", "Walk");
+                Assert.Equal(new[] { "Are you sure to delete this article?", "Selected Files have been successfully deleted" },
+                    Ui.Messages(() => Ui.Click(main, "btnDelete")));
+                Assert.Equal("Good Night", library.Sql("SELECT Title FROM Articles;"));
+                Assert.False(File.Exists(Library.ArticleFile("All", "Diet Tips.txt")));
+                Assert.False(File.Exists(Library.ArticleFile("All", "Walk.txt")));
+                Assert.Equal(new[] { "Good Night" }, Ui.Texts(articles));
+                Assert.Equal("Total Articles: 1", Ui.Find<Label>(main, "lblStatistic").Text);
+
+                Ui.Find<TextBox>(main, "txtSearch").Text = "night";
+                Ui.Click(main, "btnSearch");
+                var messages = Ui.Messages(() => Ui.Click(main, "btnDelete"));
+                Assert.Equal(new[] { "Are you sure to delete this article?", "Selected Files have been successfully deleted", "No articles present" }, messages);
+                Assert.Equal("", library.Sql("SELECT Title FROM Articles;"));
+                Assert.False(File.Exists(Library.ArticleFile("All", "Good Night.txt")));
+
+                Ui.Find<TabControl>(main, "tcArticle").SelectedIndex = 0;
+                Assert.Equal(new[] { "Please select the file to delete" }, Ui.Messages(() => Ui.Click(main, "btnDelete")));
+            }
+        }
+
+        [Fact]
+        public void DeleteAnsweredNoKeepsTheArticle()
+        {
+            using (Library library = new Library())
+            {
+                library.AddArticle("All", "None", "Diet Tips", "Eat well.");
+                MainScreen main = Open();
+
+                Ui.Messages(() => Ui.Click(main, "btnDelete"), answerYes: false);
+                Assert.Equal("Diet Tips", library.Sql("SELECT Title FROM Articles;"));
+                Assert.True(File.Exists(Library.ArticleFile("All", "Diet Tips.txt")));
+            }
+        }
+
+        [Fact]
+        public void OpenArticleFileStopsOnAMissingFolderAndOnATitleInTwoCategories()
+        {
+            using (Library library = new Library())
+            {
+                library.AddCategory("Health");
+                library.AddArticle("All", "None", "Diet Tips", "Eat well.");
+                library.AddArticle("Health", "None", "Diet Tips", "Eat less.");
+                MainScreen main = Open();
+                Directory.Delete(Library.ArticleFile("All"), true);
+
+                Assert.Equal(new[] { "Folder does not exists at location: " + Library.ArticleFile("All") },
+                    Ui.Messages(() => Ui.Click(main, "btnArticleFile")));
+
+                Ui.Find<TextBox>(main, "txtSearch").Text = "diet";
+                Ui.Click(main, "btnSearch");
+                Assert.Equal(new[] { "Can not open file. More than one article found with the name: Diet Tips" },
+                    Ui.Messages(() => Ui.Click(main, "btnArticleFile")));
+            }
+        }
+
+        [Fact]
+        public void SynchronizeStoresTheEditedTextOfATxtAndOfADocxArticle()
+        {
+            using (Library library = new Library())
+            {
+                library.AddArticle("All", "None", "Diet Tips", "Eat well.");
+                library.AddArticle("All", "None", "Walk", "Walk daily.");
+                File.WriteAllText(Library.ArticleFile("All", "Diet Tips.txt"), "Eat well and slowly.");
+                string folder = Path.Combine(library.Folder, "docx");
+                Directory.CreateDirectory(folder);
+                File.WriteAllText(Path.Combine(folder, "Walk.txt"), "Walk every morning.");
+                Library.ConvertWithLibreOffice(folder, Path.Combine(folder, "Walk.txt"), "docx");
+                File.Delete(Library.ArticleFile("All", "Walk.txt"));
+                File.Copy(Path.Combine(folder, "Walk.docx"), Library.ArticleFile("All", "Walk.docx"));
+                MainScreen main = Open();
+
+                Assert.Equal(new[] { "Article synchronized successfully" }, Ui.Messages(() => Ui.Click(main, "btnSync")));
+                Assert.Equal("Eat well and slowly.", ShownText(main));
+                Assert.Equal("Eat well and slowly.", library.Sql("SELECT Description FROM Articles WHERE Title = 'Diet Tips';"));
+
+                Ui.Pick(Ui.Find<ListBox>(main, "lstArticle"), "Walk");
+                Assert.Equal(new[] { "Article synchronized successfully" }, Ui.Messages(() => Ui.Click(main, "btnSync")));
+                Assert.Equal("Walk every morning.", ShownText(main).Trim());
+                Assert.Equal("Walk every morning.", library.Sql("SELECT Description FROM Articles WHERE Title = 'Walk';"));
+            }
+        }
+
+        [Fact]
+        public void ExitClosesTheMainScreen()
+        {
+            using (new Library())
+            {
+                MainScreen main = Open();
+                Ui.ClickMenu(main, "fileToolStripMenuItem", "exitToolStripMenuItem");
+                Assert.True(main.IsDisposed);
+            }
+        }
+    }
+}
