@@ -9,13 +9,6 @@ namespace PLR_Manager.Tests
 {
     public class FileMenuTests
     {
-        private static MainScreen Open()
-        {
-            MainScreen main = new MainScreen();
-            main.Show();
-            return main;
-        }
-
         private static void DropFolder(AddBulkArticle form, string folder)
         {
             DataObject data = new DataObject(DataFormats.FileDrop, new[] { folder });
@@ -29,7 +22,7 @@ namespace PLR_Manager.Tests
             using (Library library = new Library())
             {
                 library.AddCategory("Health", "Fitness");
-                MainScreen main = Open();
+                MainScreen main = Ui.OpenMainScreen();
                 Ui.ClickMenu(main, "fileToolStripMenuItem", "helpToolStripMenuItem");
                 frmAddSingleArticle form = Ui.OpenForm<frmAddSingleArticle>();
 
@@ -60,7 +53,7 @@ namespace PLR_Manager.Tests
                 library.AddArticle("All", "None", "Walk", "Walk daily.");
                 library.Sql("WITH RECURSIVE n(i) AS (SELECT 2 UNION ALL SELECT i + 1 FROM n WHERE i < 2000)"
                     + " INSERT INTO Articles (Category, SubCategory, Title, Description) SELECT 'Old', 'None', 'Old ' || i, 'x' FROM n;");
-                MainScreen main = Open();
+                MainScreen main = Ui.OpenMainScreen();
                 Ui.ClickMenu(main, "fileToolStripMenuItem", "helpToolStripMenuItem");
                 frmAddSingleArticle form = Ui.OpenForm<frmAddSingleArticle>();
                 Ui.Find<TextBox>(form, "txtArticleContent").Text = "Some text.";
@@ -93,7 +86,7 @@ namespace PLR_Manager.Tests
                     File.WriteAllText(text, word[0] + " are ripe.");
                     Library.ConvertWithLibreOffice(folder, text, word[1]);
                 }
-                MainScreen main = Open();
+                MainScreen main = Ui.OpenMainScreen();
                 Ui.ClickMenu(main, "fileToolStripMenuItem", "addSingleArticalToolStripMenuItem");
                 AddBulkArticle form = Ui.OpenForm<AddBulkArticle>();
 
@@ -126,7 +119,7 @@ namespace PLR_Manager.Tests
                 Directory.CreateDirectory(folder);
                 File.WriteAllText(Path.Combine(folder, "Apples.txt"), "An apple a day.");
                 File.WriteAllText(Path.Combine(folder, "Pears.txt"), "Pears are ripe.");
-                MainScreen main = Open();
+                MainScreen main = Ui.OpenMainScreen();
                 Ui.ClickMenu(main, "fileToolStripMenuItem", "addSingleArticalToolStripMenuItem");
                 AddBulkArticle form = Ui.OpenForm<AddBulkArticle>();
 
@@ -142,7 +135,7 @@ namespace PLR_Manager.Tests
         {
             using (Library library = new Library())
             {
-                MainScreen main = Open();
+                MainScreen main = Ui.OpenMainScreen();
                 Ui.ClickMenu(main, "fileToolStripMenuItem", "manageCategoryToolStripMenuItem");
                 frmManageCategory form = Ui.OpenForm<frmManageCategory>();
 
@@ -176,7 +169,7 @@ namespace PLR_Manager.Tests
                 library.AddCategory("Health", "Fitness", "Diet");
                 library.AddCategory("Travel", "Beaches");
                 library.AddArticle("Health", "Fitness", "Run", "Run weekly.");
-                MainScreen main = Open();
+                MainScreen main = Ui.OpenMainScreen();
                 Ui.ClickMenu(main, "fileToolStripMenuItem", "manageCategoryToolStripMenuItem");
                 frmManageCategory form = Ui.OpenForm<frmManageCategory>();
 
@@ -210,7 +203,7 @@ namespace PLR_Manager.Tests
                 library.AddArticle("All", "None", "Walk", "Walk daily.");
                 File.Move(Library.ArticleFile("All", "Walk.txt"), Library.ArticleFile("All", "Walk.docx"));
                 File.WriteAllText(Library.ArticleFile("Health", "Swim.txt"), "Another swim.");
-                MainScreen main = Open();
+                MainScreen main = Ui.OpenMainScreen();
 
                 Ui.Click(main, "btnChangeCat");
                 ChangeCategory form = Ui.OpenForm<ChangeCategory>();

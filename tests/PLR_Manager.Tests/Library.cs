@@ -97,6 +97,13 @@ namespace PLR_Manager.Tests
     /// <summary>Drives the forms as a user does and answers their message boxes.</summary>
     public static class Ui
     {
+        public static MainScreen OpenMainScreen()
+        {
+            MainScreen main = new MainScreen();
+            main.Show();
+            return main;
+        }
+
         public static T Find<T>(Control form, string name) where T : Control
         {
             return (T)form.Controls.Find(name, true).Single();

@@ -6,13 +6,6 @@ namespace PLR_Manager.Tests
 {
     public class MainScreenTests
     {
-        private static MainScreen Open()
-        {
-            MainScreen main = new MainScreen();
-            main.Show();
-            return main;
-        }
-
         private static string ShownText(MainScreen main)
         {
             return Ui.Find<RichTextBox>(main, "txtArticle").Text;
@@ -27,7 +20,7 @@ namespace PLR_Manager.Tests
                 library.AddArticle("Health", "None", "Walk", "Walk daily.");
                 library.AddArticle("Health", "Fitness", "Run", "Run weekly.");
                 library.AddArticle("Health", "Fitness", "Swim", "Swim often.");
-                MainScreen main = Open();
+                MainScreen main = Ui.OpenMainScreen();
                 ListBox articles = Ui.Find<ListBox>(main, "lstArticle");
 
                 Ui.Pick(Ui.Find<ListBox>(main, "lstCat"), "Health");
@@ -52,7 +45,7 @@ namespace PLR_Manager.Tests
                 library.AddArticle("Health", "None", "Diet Tips", "Eat less.");
                 library.AddArticle("Health", "None", "Good Night", "Sleep early.");
                 library.AddArticle("Health", "None", "Walk", "Walk daily.");
-                MainScreen main = Open();
+                MainScreen main = Ui.OpenMainScreen();
                 Ui.Find<TextBox>(main, "txtSearch").Text = "diet,sleep";
 
                 Assert.Empty(Ui.Messages(() => Ui.Click(main, "btnSearch")));
@@ -80,7 +73,7 @@ namespace PLR_Manager.Tests
                 library.AddArticle("All", "None", "Diet Tips", "Eat well.");
                 library.AddArticle("All", "None", "Diet Plans", "Plan meals.");
                 library.AddArticle("All", "None", "Walk", "Walk daily.");
-                MainScreen main = Open();
+                MainScreen main = Ui.OpenMainScreen();
 
                 Ui.Click(main, "btnSelectAll");
                 Assert.Equal(3, Ui.Find<ListBox>(main, "lstArticle").SelectedItems.Count);
@@ -98,7 +91,7 @@ namespace PLR_Manager.Tests
             using (Library library = new Library())
             {
                 library.AddArticle("All", "None", "Diet Tips", "Eat well.");
-                MainScreen main = Open();
+                MainScreen main = Ui.OpenMainScreen();
 
                 Assert.Equal(new[] { "Article content is copied to clipboard" }, Ui.Messages(() => Ui.Click(main, "btnCopy")));
                 Assert.Equal("Eat well.", Clipboard.GetText());
@@ -116,7 +109,7 @@ namespace PLR_Manager.Tests
                 library.AddArticle("All", "None", "Diet Tips", "Eat well.");
                 library.AddArticle("All", "None", "Walk", "Walk daily.");
                 library.AddArticle("All", "None", "Good Night", "Sleep early.");
-                MainScreen main = Open();
+                MainScreen main = Ui.OpenMainScreen();
                 ListBox articles = Ui.Find<ListBox>(main, "lstArticle");
 
                 Ui.Pick(articles, "Diet Tips", "Walk");
@@ -146,7 +139,7 @@ namespace PLR_Manager.Tests
             using (Library library = new Library())
             {
                 library.AddArticle("All", "None", "Diet Tips", "Eat well.");
-                MainScreen main = Open();
+                MainScreen main = Ui.OpenMainScreen();
 
                 Ui.Messages(() => Ui.Click(main, "btnDelete"), answerYes: false);
                 Assert.Equal("Diet Tips", library.Sql("SELECT Title FROM Articles;"));
@@ -162,7 +155,7 @@ namespace PLR_Manager.Tests
                 library.AddCategory("Health");
                 library.AddArticle("All", "None", "Diet Tips", "Eat well.");
                 library.AddArticle("Health", "None", "Diet Tips", "Eat less.");
-                MainScreen main = Open();
+                MainScreen main = Ui.OpenMainScreen();
                 Directory.Delete(Library.ArticleFile("All"), true);
 
                 Assert.Equal(new[] { "Folder does not exists at location: " + Library.ArticleFile("All") },
@@ -176,7 +169,7 @@ namespace PLR_Manager.Tests
         }
 
         [Fact]
-        public void SynchronizeStoresTheEditedTextOfATxtAndOfADocxArticle()
+        public void SynchronizeStoresTheEditedTextOfATxtAndOfADocxArticleFromEitherTab()
         {
             using (Library library = new Library())
             {
@@ -189,7 +182,7 @@ namespace PLR_Manager.Tests
                 Library.ConvertWithLibreOffice(folder, Path.Combine(folder, "Walk.txt"), "docx");
                 File.Delete(Library.ArticleFile("All", "Walk.txt"));
                 File.Copy(Path.Combine(folder, "Walk.docx"), Library.ArticleFile("All", "Walk.docx"));
-                MainScreen main = Open();
+                MainScreen main = Ui.OpenMainScreen();
 
                 Assert.Equal(new[] { "Article synchronized successfully" }, Ui.Messages(() => Ui.Click(main, "btnSync")));
                 Assert.Equal("Eat well and slowly.", ShownText(main));
@@ -199,6 +192,12 @@ namespace PLR_Manager.Tests
                 Assert.Equal(new[] { "Article synchronized successfully" }, Ui.Messages(() => Ui.Click(main, "btnSync")));
                 Assert.Equal("Walk every morning.", ShownText(main).Trim());
                 Assert.Equal("Walk every morning.", library.Sql("SELECT Description FROM Articles WHERE Title = 'Walk';"));
+
+                File.WriteAllText(Library.ArticleFile("All", "Diet Tips.txt"), "Eat greens.");
+                Ui.Find<TextBox>(main, "txtSearch").Text = "diet";
+                Ui.Click(main, "btnSearch");
+                Assert.Equal(new[] { "Article synchronized successfully" }, Ui.Messages(() => Ui.Click(main, "btnSync")));
+                Assert.Equal("Eat greens.", library.Sql("SELECT Description FROM Articles WHERE Title = 'Diet Tips';"));
             }
         }
 
@@ -207,7 +206,7 @@ namespace PLR_Manager.Tests
         {
             using (new Library())
             {
-                MainScreen main = Open();
+                MainScreen main = Ui.OpenMainScreen();
                 Ui.ClickMenu(main, "fileToolStripMenuItem", "exitToolStripMenuItem");
                 Assert.True(main.IsDisposed);
             }
