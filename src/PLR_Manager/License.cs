@@ -137,7 +137,16 @@ namespace PLR_Manager
         private void btnExit_Click(object sender, EventArgs e)
         {
             Close();
-            _MainScreen.PerformClose(sender, e);
+            // The main screen opens this dialog from its Load. Closed inside the dialog's modal loop,
+            // it never ends Application.Run under Mono, so it is closed on a timer's tick, which
+            // comes once that loop has returned.
+            Timer closeTimer = new Timer { Interval = 1 };
+            closeTimer.Tick += delegate
+            {
+                closeTimer.Dispose();
+                _MainScreen.PerformClose(sender, e);
+            };
+            closeTimer.Start();
         }
     }
 }

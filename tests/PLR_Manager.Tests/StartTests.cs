@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -31,13 +32,18 @@ namespace PLR_Manager.Tests
         }
 
         [Fact]
-        public void LockedStartShowsOnlyTheLicenceDialogWhichRefusesKeysAndExits()
+        public void LockedStartShowsOnlyTheLicenceDialogWhichRefusesKeysAndExitEndsTheProgram()
         {
             using (Library library = new Library(unlocked: false))
             {
                 MainScreen main = new MainScreen();
                 int listed = -1;
-                var messages = Ui.Messages<License>(main.Show, licence =>
+                // Under Mono an exception in a tick leaves Application.Run, so a program that Exit
+                // did not end fails the test instead of hanging it.
+                Timer watchdog = new Timer { Interval = 15000 };
+                watchdog.Tick += (sender, e) => { watchdog.Stop(); throw new TimeoutException("Application.Run did not return after Exit"); };
+                watchdog.Start();
+                var messages = Ui.Messages<License>(() => Application.Run(main), licence =>
                 {
                     listed = Ui.Find<ListBox>(main, "lstCat").Items.Count;
                     Ui.Click(licence, "btnActivate");
@@ -45,6 +51,7 @@ namespace PLR_Manager.Tests
                     Ui.Click(licence, "btnActivate");
                     Ui.Click(licence, "btnExit");
                 });
+                watchdog.Dispose();
 
                 Assert.Equal(new[] { "Please enter the licence key", "The licence key was refused by the licence server" }, messages);
                 Assert.Equal(0, listed);
