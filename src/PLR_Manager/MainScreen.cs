@@ -940,7 +940,9 @@ namespace PLR_Manager
         {
             try
             {
-                if (tcArticle.SelectedTab == tpSearch && lstSearch != null && lstSearch.Items != null)
+                // A bound result list stays: Windows refuses to clear it (the catch below takes
+                // that), where Mono would clear it and lose the results.
+                if (tcArticle.SelectedTab == tpSearch && lstSearch != null && lstSearch.Items != null && lstSearch.DataSource == null)
                 {
                     lstSearch.Items.Clear();
                 }

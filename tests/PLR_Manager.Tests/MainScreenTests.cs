@@ -102,7 +102,7 @@ namespace PLR_Manager.Tests
         }
 
         [Fact]
-        public void DeleteRemovesTheSelectedArticlesRowsAndFilesFromEitherTab()
+        public void DeleteRemovesTheSelectedArticlesRowsAndFilesAndNeedsASelection()
         {
             using (Library library = new Library())
             {
@@ -112,6 +112,9 @@ namespace PLR_Manager.Tests
                 MainScreen main = Ui.OpenMainScreen();
                 ListBox articles = Ui.Find<ListBox>(main, "lstArticle");
 
+                articles.ClearSelected();
+                Assert.Equal(new[] { "Please select the file to delete" }, Ui.Messages(() => Ui.Click(main, "btnDelete")));
+
                 Ui.Pick(articles, "Diet Tips", "Walk");
                 Assert.Equal(new[] { "Are you sure to delete this article?", "Selected Files have been successfully deleted" },
                     Ui.Messages(() => Ui.Click(main, "btnDelete")));
@@ -120,16 +123,32 @@ namespace PLR_Manager.Tests
                 Assert.False(File.Exists(Library.ArticleFile("All", "Walk.txt")));
                 Assert.Equal(new[] { "Good Night" }, Ui.Texts(articles));
                 Assert.Equal("Total Articles: 1", Ui.Find<Label>(main, "lblStatistic").Text);
+            }
+        }
 
-                Ui.Find<TextBox>(main, "txtSearch").Text = "night";
+        [Fact]
+        public void DeleteRemovesTheSelectedSearchResultsOnceTheFocusHasLeftTheirList()
+        {
+            using (Library library = new Library())
+            {
+                library.AddArticle("All", "None", "Green Tea", "Brew it.");
+                library.AddArticle("All", "None", "Run", "Run weekly.");
+                library.AddArticle("All", "None", "Walk", "Walk daily.");
+                MainScreen main = Ui.OpenMainScreen();
+                Ui.Find<TextBox>(main, "txtSearch").Text = "tea,run";
                 Ui.Click(main, "btnSearch");
-                var messages = Ui.Messages(() => Ui.Click(main, "btnDelete"));
-                Assert.Equal(new[] { "Are you sure to delete this article?", "Selected Files have been successfully deleted", "No articles present" }, messages);
-                Assert.Equal("", library.Sql("SELECT Title FROM Articles;"));
-                Assert.False(File.Exists(Library.ArticleFile("All", "Good Night.txt")));
 
-                Ui.Find<TabControl>(main, "tcArticle").SelectedIndex = 0;
-                Assert.Equal(new[] { "Please select the file to delete" }, Ui.Messages(() => Ui.Click(main, "btnDelete")));
+                // A mouse click on a button takes the focus from the result list first.
+                Ui.Find<ListBox>(main, "lstSearch").Focus();
+                Ui.Find<Button>(main, "btnSelectAll").Focus();
+                Ui.Click(main, "btnSelectAll");
+                Ui.Find<Button>(main, "btnDelete").Focus();
+                var messages = Ui.Messages(() => Ui.Click(main, "btnDelete"));
+
+                Assert.Equal(new[] { "Are you sure to delete this article?", "Selected Files have been successfully deleted", "No articles present" }, messages);
+                Assert.Equal("Walk", library.Sql("SELECT Title FROM Articles;"));
+                Assert.False(File.Exists(Library.ArticleFile("All", "Green Tea.txt")));
+                Assert.False(File.Exists(Library.ArticleFile("All", "Run.txt")));
             }
         }
 
