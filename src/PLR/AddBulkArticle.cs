@@ -536,7 +536,8 @@ namespace PLR
             try
             {
                 var folderBrowserDialog = new FolderBrowserDialog();
-                folderBrowserDialog.ShowDialog();
+                // A cancelled dialog keeps the folder already chosen.
+                if (folderBrowserDialog.ShowDialog() != DialogResult.OK) return;
                 // The text box and Category get only the last folder name, while FolderPath keeps
                 // the full path used by the import.
                 txtLocateFolder.Text = getFilename(folderBrowserDialog.SelectedPath);
@@ -622,12 +623,17 @@ namespace PLR
                 ((Word._Document)wordApplication.ActiveDocument).SaveAs(ref destFile, ref rtfFormat, ref missing,
                     ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing,
                     ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
-                ((Word._Application)wordApplication).Quit(ref missing, ref missing, ref missing);
             }
             catch (Exception ex)
             {
                 var errorLog = new ErrorLog();
                 errorLog.LogError(ex.ToString());
+                // The caller must not load an RTF left by an earlier file, so it fails too.
+                throw;
+            }
+            finally
+            {
+                ((Word._Application)wordApplication).Quit(ref missing, ref missing, ref missing);
             }
         }
 
@@ -796,16 +802,20 @@ namespace PLR
                     txtLocateFolder.Text = getFilename(array[0]);
                     FolderPath = array[0];
                     var files = Directory.GetFiles(FolderPath);
+                    var articleCount = 0;
                     for (var i = 0; i < files.Length; i++)
                     {
                         var filemane = getFilename(files[i]);
                         var text = checkFileExt(filemane);
                         if (text == "txt" || text == "doc" || text == "docx")
+                        {
                             txtArticleContent.Text = txtArticleContent.Text + getFilename(files[i]) +
                                                      Environment.NewLine;
+                            articleCount++;
+                        }
                     }
 
-                    if (files.Length == 0)
+                    if (articleCount == 0)
                         MyMessageBox.Show("Doc and Txt files not available to add",
                             "Content Pressor - Add Bulk Articles");
                 }

@@ -151,6 +151,11 @@ namespace PLR_Manager
                 {
                     txtOpenFile.Text = openFileDialog_Browse.FileName;
                 }
+                else
+                {
+                    // A cancelled dialog keeps the article already shown.
+                    return;
+                }
                 
                 // The title is the text before the first dot, e.g. "my.article.txt" gives "my".
                 var outputstr = (openFileDialog_Browse.SafeFileName).Trim();
@@ -169,9 +174,9 @@ namespace PLR_Manager
                 }
 
 
-                oleDbDataAdapter1.SelectCommand.CommandText = "SELECT * FROM Articles WHERE Title like ?";
+                oleDbDataAdapter1.SelectCommand.CommandText = "SELECT * FROM Articles WHERE Title = ?";
                 oleDbDataAdapter1.SelectCommand.Parameters.Clear();
-                oleDbDataAdapter1.SelectCommand.Parameters.AddWithValue("@Title", "%" + txtArticleTitle.Text + "%");
+                oleDbDataAdapter1.SelectCommand.Parameters.AddWithValue("@Title", txtArticleTitle.Text);
                 dataSet14.Clear();
                 oleDbDataAdapter1.Fill(dataSet14.Tables["Articles"]);
 
@@ -238,14 +243,14 @@ namespace PLR_Manager
             this.Close();
         }
         /// <summary>
-        /// Returns the text after the last dot, e.g. "a.b.txt" gives "txt". A name with no dot
-        /// comes back whole.
+        /// Returns the text after the last dot in lower case, e.g. "a.b.TXT" gives "txt". A name
+        /// with no dot comes back whole.
         /// </summary>
         public string checkFileExt(string filemane)
         {
             string str = filemane;
             string[] res = str.Split('.');
-            string ext = res[res.Length - 1];
+            string ext = res[res.Length - 1].ToLower();
             return ext;
         }
         private void btnAddUpdate_Click(object sender, EventArgs e)
@@ -332,7 +337,7 @@ namespace PLR_Manager
 
                     // The file is moved before the record is updated, so an exception after this
                     // point leaves the file in the new folder while the record still names the old
-                    // category.
+                    // category. An update that matches no row moves the file back.
                     File.Move(srcPath, targetFile);
                 }
                 
@@ -381,7 +386,13 @@ namespace PLR_Manager
 
                 myCommand.Connection = myconn;
                 myconn.Open();
-                myCommand.ExecuteNonQuery();
+                if (myCommand.ExecuteNonQuery() == 0)
+                {
+                    // No row has this title in the old category: the file goes back, and the
+                    // catch below reports the failure.
+                    File.Move(targetFile, srcPath);
+                    throw new InvalidOperationException("No article " + Article + " in the category " + oldCat);
+                }
                 string pathf = targetFile;
 
                 if (oldFiletype == "txt")

@@ -91,7 +91,7 @@ namespace PLR_Manager
                 if (lstSubCat.SelectedValue != null && lstSubCat.SelectedValue.ToString() != "System.Data.DataRowView")
                 {
 
-                    oleDbDataAdapter1.SelectCommand.CommandText = "SELECT * FROM Articles WHERE SubCategory='" + EscapeSql(lstSubCat.SelectedValue.ToString()) + "'";
+                    oleDbDataAdapter1.SelectCommand.CommandText = "SELECT * FROM Articles WHERE SubCategory='" + EscapeSql(lstSubCat.SelectedValue.ToString()) + "' and Category='" + EscapeSql(lstCat.SelectedValue.ToString()) + "'";
 
                     dataSet13.Clear();
                     oleDbDataAdapter1.Fill(dataSet13.Tables["Articles"]);
@@ -235,7 +235,7 @@ namespace PLR_Manager
 
                     if (lstSubCat.SelectedValue != null && lstSubCat.SelectedValue.ToString() != "System.Data.DataRowView")
                     {
-                        oleDbDataAdapter1.SelectCommand.CommandText = "SELECT * FROM Articles WHERE SubCategory='" + EscapeSql(lstSubCat.SelectedValue.ToString()) + "'";
+                        oleDbDataAdapter1.SelectCommand.CommandText = "SELECT * FROM Articles WHERE SubCategory='" + EscapeSql(lstSubCat.SelectedValue.ToString()) + "' and Category='" + EscapeSql(lstCat.SelectedValue.ToString()) + "'";
 
                         dataSet13.Clear();
                         oleDbDataAdapter1.Fill(dataSet13.Tables["Articles"]);
@@ -282,7 +282,7 @@ namespace PLR_Manager
                 tcArticle.SelectedTab = tpArticles;
                 if (lstSubCat.SelectedValue != null && lstSubCat.SelectedValue.ToString() != "System.Data.DataRowView")
                 {
-                    oleDbDataAdapter1.SelectCommand.CommandText = "SELECT * FROM Articles WHERE SubCategory='" + EscapeSql(lstSubCat.SelectedValue.ToString()) + "'";
+                    oleDbDataAdapter1.SelectCommand.CommandText = "SELECT * FROM Articles WHERE SubCategory='" + EscapeSql(lstSubCat.SelectedValue.ToString()) + "' and Category='" + EscapeSql(lstCat.SelectedValue.ToString()) + "'";
 
                     dataSet13.Clear();
                     oleDbDataAdapter1.Fill(dataSet13.Tables["Articles"]);
@@ -438,6 +438,7 @@ namespace PLR_Manager
             {
                 string title;
                 string path;
+                string categoryFilter = " and Category='" + EscapeSql(lstCat.SelectedValue.ToString()) + "'";
                 if (tcArticle.SelectedTab == tpArticles)
                 {
                     title = lstArticle.SelectedValue.ToString();
@@ -445,12 +446,14 @@ namespace PLR_Manager
                 else
                 {
                     title = lstSearch.SelectedValue.ToString();
+                    categoryFilter = "";
                 }
 
                 DataSet d1 = new PLR_Manager.Data.PLRDbDataSet();
-                // The row must also match the category selected in lstCat, on either tab. With no
+                // On the articles tab the row must also match the category selected in lstCat; a
+                // search result may be in any category, so its title alone is looked up. With no
                 // match, Rows[0] throws and the catch opens the form without article data.
-                oleDbDataAdapter1.SelectCommand.CommandText = "SELECT * FROM Articles WHERE Title = '" + EscapeSql(title) + "' and Category='" + EscapeSql(lstCat.SelectedValue.ToString()) + "'";
+                oleDbDataAdapter1.SelectCommand.CommandText = "SELECT * FROM Articles WHERE Title = '" + EscapeSql(title) + "'" + categoryFilter;
                 d1.Clear();
                 oleDbDataAdapter1.Fill(d1.Tables["Articles"]);
                 DataRow d1r = d1.Tables["Articles"].Rows[0];
@@ -508,7 +511,7 @@ namespace PLR_Manager
                     string[] strarr = null;
                     char[] charr = { ',' };
 
-                    strarr = search.Split(charr);
+                    strarr = search.Split(charr).Select(term => term.Trim()).Where(term => term != "").ToArray();
 
                     ds2 = new PLR_Manager.Data.PLRDbDataSet();
 
@@ -516,10 +519,9 @@ namespace PLR_Manager
 
                     for (i = 0; i < strarr.Count(); i++)
                     {
-                        // Terms are split on commas and not trimmed. For example, "diet, health"
-                        // searches "diet" and " health" with its leading space. An empty term from
-                        // "diet,,health" gives like '%%', which matches every row. Title is
-                        // searched for each term first, then Description.
+                        // Terms are split on commas and trimmed, and empty terms are dropped, so
+                        // "diet, health," searches "diet" and "health". Title is searched for each
+                        // term first, then Description.
                         oleDbDataAdapter1.SelectCommand.CommandText = "SELECT * FROM Articles WHERE Title like '%" + EscapeSql(strarr[i]) + "%'";
                         // ds is never cleared between fills, so its Articles table gathers the
                         // matches of every term and both columns. Merge copies that growing table
@@ -701,10 +703,9 @@ namespace PLR_Manager
                         string title = drv["Title"].ToString();
 
                         DataSet d1 = new PLR_Manager.Data.PLRDbDataSet();
-                        // The category comes from the first row whose title contains the selected
-                        // title, while the delete below needs an exact title in that category.
-                        // Example: selecting "Diet" may read the category of "Diet Tips".
-                        oleDbDataAdapter1.SelectCommand.CommandText = "SELECT * FROM Articles WHERE Title like '%" + EscapeSql(title) + "%'";
+                        // The category comes from the first row with exactly this title, the row
+                        // that the delete below removes.
+                        oleDbDataAdapter1.SelectCommand.CommandText = "SELECT * FROM Articles WHERE Title = '" + EscapeSql(title) + "'";
                         d1.Clear();
                         oleDbDataAdapter1.Fill(d1.Tables["Articles"]);
                         DataRow d1r = d1.Tables["Articles"].Rows[0];
@@ -752,6 +753,8 @@ namespace PLR_Manager
             catch (Exception ex)
             {
 
+                // The connection opened above is closed again, so later deletes and syncs can open it.
+                oleDbConnection1.Close();
                 MyMessageBox.Show("Error while deleting the file.", "Content Pressor – Delete");
                 ErrorLog log = new ErrorLog();
                 log.LogError(ex.ToString());
@@ -831,7 +834,7 @@ namespace PLR_Manager
                             string title = drv["Title"].ToString();
 
                             DataSet d1 = new PLR_Manager.Data.PLRDbDataSet();
-                            oleDbDataAdapter1.SelectCommand.CommandText = "SELECT * FROM Articles WHERE Title like '%" + EscapeSql(title) + "%'";
+                            oleDbDataAdapter1.SelectCommand.CommandText = "SELECT * FROM Articles WHERE Title = '" + EscapeSql(title) + "'";
                             d1.Clear();
                             oleDbDataAdapter1.Fill(d1.Tables["Articles"]);
                             DataRow d1r = d1.Tables["Articles"].Rows[0];
@@ -993,18 +996,25 @@ namespace PLR_Manager
             object readOnly = FileAccess.Read;
             object missing = System.Reflection.Missing.Value;
 
-            app.Documents.Open(ref source,
-                ref unknown, ref readOnly, ref unknown,
-                ref unknown, ref unknown, ref unknown, ref unknown, ref unknown, ref unknown,
-                ref unknown, ref unknown, ref unknown, ref unknown, ref unknown, ref missing);
+            try
+            {
+                app.Documents.Open(ref source,
+                    ref unknown, ref readOnly, ref unknown,
+                    ref unknown, ref unknown, ref unknown, ref unknown, ref unknown, ref unknown,
+                    ref unknown, ref unknown, ref unknown, ref unknown, ref unknown, ref missing);
 
-            // Saves the document just opened as RTF at dest. The Quit call after it goes through
-            // _Application because on Application the name Quit also refers to an event.
-            app.ActiveDocument.SaveAs(ref dFile, ref dFormat, ref unknown,
-                ref unknown, ref unknown, ref unknown, ref unknown, 
-                ref unknown, ref unknown, ref unknown, ref unknown, 
-                ref unknown, ref unknown, ref unknown, ref unknown, ref unknown);
-            ((Microsoft.Office.Interop.Word._Application)app).Quit(ref unknown, ref unknown, ref unknown);
+                // Saves the document just opened as RTF at dest. The Quit call after it, made also
+                // when opening or saving fails, goes through _Application because on Application the
+                // name Quit also refers to an event.
+                app.ActiveDocument.SaveAs(ref dFile, ref dFormat, ref unknown,
+                    ref unknown, ref unknown, ref unknown, ref unknown, 
+                    ref unknown, ref unknown, ref unknown, ref unknown, 
+                    ref unknown, ref unknown, ref unknown, ref unknown, ref unknown);
+            }
+            finally
+            {
+                ((Microsoft.Office.Interop.Word._Application)app).Quit(ref unknown, ref unknown, ref unknown);
+            }
         }
 
         private Boolean TxtUpdate(string txtFile, string Title, string Category, string subcategory)
@@ -1029,9 +1039,12 @@ namespace PLR_Manager
 
                 return true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Failures return false with no message shown and nothing logged.
+                // Failures are logged and shown, and return false.
+                MyMessageBox.Show("Error while synchronizing the article file. Please check the error log", "Content Pressor - Sync Article File");
+                ErrorLog log = new ErrorLog();
+                log.LogError(ex.ToString());
                 return false;
             }
             finally
@@ -1063,8 +1076,11 @@ namespace PLR_Manager
 
                 return true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MyMessageBox.Show("Error while synchronizing the article file. Please check the error log", "Content Pressor - Sync Article File");
+                ErrorLog log = new ErrorLog();
+                log.LogError(ex.ToString());
                 return false;
             }
             finally

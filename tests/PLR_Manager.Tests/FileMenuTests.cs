@@ -105,6 +105,16 @@ namespace PLR_Manager.Tests
                 Assert.True(File.Exists(Library.ArticleFile("Fruit", "Pears.docx")));
                 Assert.True(File.Exists(Library.ArticleFile("Fruit", "Plums.doc")));
                 Assert.False(File.Exists(Library.ArticleFile("Fruit", "Figs, dried.txt")));
+
+                // A document that Word cannot open is not stored with the text of the one before.
+                string damaged = Path.Combine(library.Folder, "damaged");
+                Directory.CreateDirectory(damaged);
+                File.WriteAllText(Path.Combine(damaged, "Quinces.docx"), "PK\u0003\u0004 torn");
+                DropFolder(form, damaged);
+                Ui.Pick(Ui.Find<ListBox>(form, "lstCategory"), "Fruit");
+                Assert.Equal(new[] { "Quinces article is not added successfully, Please check the error log" },
+                    Ui.Messages(() => Ui.Click(form, "btnAddArticle")));
+                Assert.Equal("0", library.Sql("SELECT COUNT(*) FROM Articles WHERE Title = 'Quinces';"));
             }
         }
 
@@ -201,6 +211,7 @@ namespace PLR_Manager.Tests
                 library.AddArticle("All", "None", "Diet Tips", "Eat well.");
                 library.AddArticle("All", "None", "Swim", "Swim often.");
                 library.AddArticle("All", "None", "Walk", "Walk daily.");
+                library.AddArticle("Health", "None", "Nap", "Rest at noon.");
                 File.Move(Library.ArticleFile("All", "Walk.txt"), Library.ArticleFile("All", "Walk.docx"));
                 File.WriteAllText(Library.ArticleFile("Health", "Swim.txt"), "Another swim.");
                 MainScreen main = Ui.OpenMainScreen();
@@ -234,6 +245,22 @@ namespace PLR_Manager.Tests
                 Assert.Equal("Swim often.", File.ReadAllText(Library.ArticleFile("All", "Swim.txt")));
                 Assert.Equal("Another swim.", File.ReadAllText(Library.ArticleFile("Health", "Swim.txt")));
                 Assert.Equal("All|None", library.Sql("SELECT Category, SubCategory FROM Articles WHERE Title = 'Swim';"));
+                form.Close();
+
+                // A search result from a category other than the selected one opens with its data;
+                // a title that names no row leaves the file where it was.
+                Ui.Find<TextBox>(main, "txtSearch").Text = "nap";
+                Ui.Click(main, "btnSearch");
+                Ui.Click(main, "btnChangeCat");
+                form = Ui.OpenForm<ChangeCategory>();
+                Assert.Equal("Rest at noon.", Ui.Find<RichTextBox>(form, "txtArticleContent").Text);
+                Ui.Find<TextBox>(form, "txtArticleTitle").Text = "Naps";
+                Ui.Pick(Ui.Find<ListBox>(form, "lstCat"), "All");
+                Assert.Equal(new[] { "Please check the Category, Sub-Category and Article is selected properly" },
+                    Ui.Messages(() => Ui.Click(form, "btnAddUpdate")));
+                Assert.True(File.Exists(Library.ArticleFile("Health", "Nap.txt")));
+                Assert.False(File.Exists(Library.ArticleFile("All", "Nap.txt")));
+                Assert.Equal("Health", library.Sql("SELECT Category FROM Articles WHERE Title = 'Nap';"));
             }
         }
     }

@@ -17,6 +17,8 @@ namespace PLR_Manager.Tests
             using (Library library = new Library())
             {
                 library.AddCategory("Health", "Fitness");
+                library.AddCategory("Food", "Fitness");
+                library.AddArticle("Food", "Fitness", "Oats", "Eat oats.");
                 library.AddArticle("Health", "None", "Walk", "Walk daily.");
                 library.AddArticle("Health", "Fitness", "Run", "Run weekly.");
                 library.AddArticle("Health", "Fitness", "Swim", "Swim often.");
@@ -111,6 +113,10 @@ namespace PLR_Manager.Tests
                 library.AddArticle("All", "None", "Good Night", "Sleep early.");
                 MainScreen main = Ui.OpenMainScreen();
                 ListBox articles = Ui.Find<ListBox>(main, "lstArticle");
+                TabControl tabs = Ui.Find<TabControl>(main, "tcArticle");
+                Ui.Find<TextBox>(main, "txtSearch").Text = "walk";
+                Ui.Click(main, "btnSearch");
+                tabs.SelectedIndex = 0;
 
                 articles.ClearSelected();
                 Assert.Equal(new[] { "Please select the file to delete" }, Ui.Messages(() => Ui.Click(main, "btnDelete")));
@@ -123,6 +129,16 @@ namespace PLR_Manager.Tests
                 Assert.False(File.Exists(Library.ArticleFile("All", "Walk.txt")));
                 Assert.Equal(new[] { "Good Night" }, Ui.Texts(articles));
                 Assert.Equal("Total Articles: 1", Ui.Find<Label>(main, "lblStatistic").Text);
+
+                // The search result "Walk" is gone from the table; deleting it fails, and a later
+                // delete still works.
+                tabs.SelectedIndex = 1;
+                Assert.Equal(new[] { "Are you sure to delete this article?", "Error while deleting the file." },
+                    Ui.Messages(() => Ui.Click(main, "btnDelete")));
+                tabs.SelectedIndex = 0;
+                Assert.Equal(new[] { "Are you sure to delete this article?", "Selected Files have been successfully deleted" },
+                    Ui.Messages(() => Ui.Click(main, "btnDelete")));
+                Assert.Equal("", library.Sql("SELECT Title FROM Articles;"));
             }
         }
 
@@ -131,9 +147,11 @@ namespace PLR_Manager.Tests
         {
             using (Library library = new Library())
             {
+                library.AddCategory("Health");
                 library.AddArticle("All", "None", "Green Tea", "Brew it.");
                 library.AddArticle("All", "None", "Run", "Run weekly.");
-                library.AddArticle("All", "None", "Walk", "Walk daily.");
+                library.AddArticle("All", "None", "Night Walk", "Walk at dusk.");
+                library.AddArticle("Health", "None", "Walk", "Walk daily.");
                 MainScreen main = Ui.OpenMainScreen();
                 Ui.Find<TextBox>(main, "txtSearch").Text = "tea,run";
                 Ui.Click(main, "btnSearch");
@@ -146,9 +164,18 @@ namespace PLR_Manager.Tests
                 var messages = Ui.Messages(() => Ui.Click(main, "btnDelete"));
 
                 Assert.Equal(new[] { "Are you sure to delete this article?", "Selected Files have been successfully deleted", "No articles present" }, messages);
-                Assert.Equal("Walk", library.Sql("SELECT Title FROM Articles;"));
+                Assert.Equal("Night Walk\nWalk", library.Sql("SELECT Title FROM Articles;"));
                 Assert.False(File.Exists(Library.ArticleFile("All", "Green Tea.txt")));
                 Assert.False(File.Exists(Library.ArticleFile("All", "Run.txt")));
+
+                // "Walk" is deleted from its own category, not from that of "Night Walk".
+                Ui.Find<TextBox>(main, "txtSearch").Text = "walk";
+                Ui.Click(main, "btnSearch");
+                Ui.Pick(Ui.Find<ListBox>(main, "lstSearch"), "Walk");
+                Assert.Equal(new[] { "Are you sure to delete this article?", "Selected Files have been successfully deleted" },
+                    Ui.Messages(() => Ui.Click(main, "btnDelete")));
+                Assert.Equal("Night Walk", library.Sql("SELECT Title FROM Articles;"));
+                Assert.False(File.Exists(Library.ArticleFile("Health", "Walk.txt")));
             }
         }
 
