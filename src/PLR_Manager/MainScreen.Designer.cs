@@ -28,14 +28,14 @@ namespace PLR_Manager {
         {
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.fileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.addSingleArticalToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.addSingleArticleToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.addBulkArticlesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.manageCategoryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.rToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.resourcesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.belbezoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.pLRArticlesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.helpToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tutorialToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.contactUsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.PnlCategory = new System.Windows.Forms.Panel();
@@ -96,8 +96,8 @@ namespace PLR_Manager {
             this.menuStrip1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.fileToolStripMenuItem,
-            this.rToolStripMenuItem,
-            this.helpToolStripMenuItem1});
+            this.resourcesToolStripMenuItem,
+            this.helpToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
             this.menuStrip1.Size = new System.Drawing.Size(758, 24);
@@ -108,27 +108,27 @@ namespace PLR_Manager {
             // fileToolStripMenuItem
             // 
             this.fileToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.helpToolStripMenuItem,
-            this.addSingleArticalToolStripMenuItem,
+            this.addSingleArticleToolStripMenuItem,
+            this.addBulkArticlesToolStripMenuItem,
             this.manageCategoryToolStripMenuItem,
             this.exitToolStripMenuItem});
             this.fileToolStripMenuItem.Name = "fileToolStripMenuItem";
             this.fileToolStripMenuItem.Size = new System.Drawing.Size(37, 20);
             this.fileToolStripMenuItem.Text = "File";
             // 
-            // helpToolStripMenuItem
+            // addSingleArticleToolStripMenuItem
             // 
-            this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
-            this.helpToolStripMenuItem.Size = new System.Drawing.Size(168, 22);
-            this.helpToolStripMenuItem.Text = "Add Single Article";
-            this.helpToolStripMenuItem.Click += new System.EventHandler(this.helpToolStripMenuItem_Click);
+            this.addSingleArticleToolStripMenuItem.Name = "addSingleArticleToolStripMenuItem";
+            this.addSingleArticleToolStripMenuItem.Size = new System.Drawing.Size(168, 22);
+            this.addSingleArticleToolStripMenuItem.Text = "Add Single Article";
+            this.addSingleArticleToolStripMenuItem.Click += new System.EventHandler(this.addSingleArticleToolStripMenuItem_Click);
             // 
-            // addSingleArticalToolStripMenuItem
+            // addBulkArticlesToolStripMenuItem
             // 
-            this.addSingleArticalToolStripMenuItem.Name = "addSingleArticalToolStripMenuItem";
-            this.addSingleArticalToolStripMenuItem.Size = new System.Drawing.Size(168, 22);
-            this.addSingleArticalToolStripMenuItem.Text = "Add Bulk Articles";
-            this.addSingleArticalToolStripMenuItem.Click += new System.EventHandler(this.addSingleArticalToolStripMenuItem_Click);
+            this.addBulkArticlesToolStripMenuItem.Name = "addBulkArticlesToolStripMenuItem";
+            this.addBulkArticlesToolStripMenuItem.Size = new System.Drawing.Size(168, 22);
+            this.addBulkArticlesToolStripMenuItem.Text = "Add Bulk Articles";
+            this.addBulkArticlesToolStripMenuItem.Click += new System.EventHandler(this.addBulkArticlesToolStripMenuItem_Click);
             // 
             // manageCategoryToolStripMenuItem
             // 
@@ -144,14 +144,14 @@ namespace PLR_Manager {
             this.exitToolStripMenuItem.Text = "Exit";
             this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
             // 
-            // rToolStripMenuItem
+            // resourcesToolStripMenuItem
             // 
-            this.rToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.resourcesToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.belbezoToolStripMenuItem,
             this.pLRArticlesToolStripMenuItem});
-            this.rToolStripMenuItem.Name = "rToolStripMenuItem";
-            this.rToolStripMenuItem.Size = new System.Drawing.Size(72, 20);
-            this.rToolStripMenuItem.Text = "Resources";
+            this.resourcesToolStripMenuItem.Name = "resourcesToolStripMenuItem";
+            this.resourcesToolStripMenuItem.Size = new System.Drawing.Size(72, 20);
+            this.resourcesToolStripMenuItem.Text = "Resources";
             // 
             // belbezoToolStripMenuItem
             // 
@@ -167,15 +167,15 @@ namespace PLR_Manager {
             this.pLRArticlesToolStripMenuItem.Text = "PLR Articles";
             this.pLRArticlesToolStripMenuItem.Click += new System.EventHandler(this.pLRArticlesToolStripMenuItem_Click);
             // 
-            // helpToolStripMenuItem1
+            // helpToolStripMenuItem
             // 
-            this.helpToolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.helpToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tutorialToolStripMenuItem,
             this.contactUsToolStripMenuItem});
-            this.helpToolStripMenuItem1.Name = "helpToolStripMenuItem1";
-            this.helpToolStripMenuItem1.Size = new System.Drawing.Size(44, 20);
-            this.helpToolStripMenuItem1.Text = "Help";
-            this.helpToolStripMenuItem1.Click += new System.EventHandler(this.helpToolStripMenuItem1_Click);
+            this.helpToolStripMenuItem.Name = "helpToolStripMenuItem";
+            this.helpToolStripMenuItem.Size = new System.Drawing.Size(44, 20);
+            this.helpToolStripMenuItem.Text = "Help";
+            this.helpToolStripMenuItem.Click += new System.EventHandler(this.helpToolStripMenuItem_Click);
             // 
             // tutorialToolStripMenuItem
             // 
@@ -597,8 +597,8 @@ namespace PLR_Manager {
 
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem fileToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem addSingleArticalToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem addSingleArticleToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem addBulkArticlesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem manageCategoryToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
         private System.Windows.Forms.Panel PnlCategory;
@@ -633,8 +633,8 @@ namespace PLR_Manager {
         private System.Windows.Forms.RichTextBox txtArticle;
         private System.Windows.Forms.Button btnSync;
         private System.Windows.Forms.PictureBox PBbanner;
-        private System.Windows.Forms.ToolStripMenuItem rToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem resourcesToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem tutorialToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem contactUsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem belbezoToolStripMenuItem;

@@ -18,7 +18,7 @@ namespace PLR_Manager
 
         #region Event Handler
 
-        private void helpToolStripMenuItem_Click(object sender, EventArgs e)
+        private void addSingleArticleToolStripMenuItem_Click(object sender, EventArgs e)
         {
             frmAddSingleArticle sa = new frmAddSingleArticle(this);
             sa.Show();
@@ -487,7 +487,7 @@ namespace PLR_Manager
             chCat.Show();
         }
 
-        private void addSingleArticalToolStripMenuItem_Click(object sender, EventArgs e)
+        private void addBulkArticlesToolStripMenuItem_Click(object sender, EventArgs e)
         {
             AddBulkArticle ba = new AddBulkArticle(this);
             ba.Show();
@@ -1261,7 +1261,7 @@ namespace PLR_Manager
             System.Diagnostics.Process.Start(s);
         }
 
-        private void helpToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void helpToolStripMenuItem_Click(object sender, EventArgs e)
         {
 
         }

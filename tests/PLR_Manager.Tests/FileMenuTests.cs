@@ -23,7 +23,7 @@ namespace PLR_Manager.Tests
             {
                 library.AddCategory("Health", "Fitness");
                 MainScreen main = Ui.OpenMainScreen();
-                Ui.ClickMenu(main, "fileToolStripMenuItem", "helpToolStripMenuItem");
+                Ui.ClickMenu(main, "fileToolStripMenuItem", "addSingleArticleToolStripMenuItem");
                 frmAddSingleArticle form = Ui.OpenForm<frmAddSingleArticle>();
 
                 Ui.Find<TextBox>(form, "txtArticleContent").Text = "Run weekly.";
@@ -54,7 +54,7 @@ namespace PLR_Manager.Tests
                 library.Sql("WITH RECURSIVE n(i) AS (SELECT 2 UNION ALL SELECT i + 1 FROM n WHERE i < 2000)"
                     + " INSERT INTO Articles (Category, SubCategory, Title, Description) SELECT 'Old', 'None', 'Old ' || i, 'x' FROM n;");
                 MainScreen main = Ui.OpenMainScreen();
-                Ui.ClickMenu(main, "fileToolStripMenuItem", "helpToolStripMenuItem");
+                Ui.ClickMenu(main, "fileToolStripMenuItem", "addSingleArticleToolStripMenuItem");
                 frmAddSingleArticle form = Ui.OpenForm<frmAddSingleArticle>();
                 Ui.Find<TextBox>(form, "txtArticleContent").Text = "Some text.";
 
@@ -87,7 +87,7 @@ namespace PLR_Manager.Tests
                     Library.ConvertWithLibreOffice(folder, text, word[1]);
                 }
                 MainScreen main = Ui.OpenMainScreen();
-                Ui.ClickMenu(main, "fileToolStripMenuItem", "addSingleArticalToolStripMenuItem");
+                Ui.ClickMenu(main, "fileToolStripMenuItem", "addBulkArticlesToolStripMenuItem");
                 AddBulkArticle form = Ui.OpenForm<AddBulkArticle>();
 
                 DropFolder(form, folder);
@@ -130,7 +130,7 @@ namespace PLR_Manager.Tests
                 File.WriteAllText(Path.Combine(folder, "Apples.txt"), "An apple a day.");
                 File.WriteAllText(Path.Combine(folder, "Pears.txt"), "Pears are ripe.");
                 MainScreen main = Ui.OpenMainScreen();
-                Ui.ClickMenu(main, "fileToolStripMenuItem", "addSingleArticalToolStripMenuItem");
+                Ui.ClickMenu(main, "fileToolStripMenuItem", "addBulkArticlesToolStripMenuItem");
                 AddBulkArticle form = Ui.OpenForm<AddBulkArticle>();
 
                 DropFolder(form, folder);
@@ -166,7 +166,7 @@ namespace PLR_Manager.Tests
 
                 Ui.Pick(Ui.Find<ListBox>(main, "lstCat"), "Travel");
                 Assert.Equal(new[] { "Beaches" }, Ui.Texts(Ui.Find<ListBox>(main, "lstSubCat")));
-                Ui.ClickMenu(main, "fileToolStripMenuItem", "addSingleArticalToolStripMenuItem");
+                Ui.ClickMenu(main, "fileToolStripMenuItem", "addBulkArticlesToolStripMenuItem");
                 Assert.Equal(new[] { "All", "Travel" }, Ui.Texts(Ui.Find<ListBox>(Ui.OpenForm<AddBulkArticle>(), "lstCategory")));
             }
         }
