@@ -479,11 +479,11 @@ namespace PLR
         }
 
         /// <summary>
-        /// Returns true when the stored article count plus InItCount is over 2000. A total of
+        /// Returns true when the stored article count plus newArticleCount is over 2000. A total of
         /// exactly 2000 passes. Replaces dsArticleCount and rewrites the shared adapter's
         /// SelectCommand, so callers must set their own command text again afterwards.
         /// </summary>
-        private bool CheckArticleCount(int InItCount)
+        private bool CheckArticleCount(int newArticleCount)
         {
             var result = false;
             dsArticleCount = new PLRDbDataSet();
@@ -491,7 +491,7 @@ namespace PLR
             oleDbDataAdapter1.SelectCommand.Parameters.Clear();
             oleDbDataAdapter1.Fill(dsArticleCount.Tables[0]);
             var num = dsArticleCount.Tables[0].Rows.Count;
-            num += InItCount;
+            num += newArticleCount;
             if (num > 2000) result = true;
             return result;
         }
@@ -591,17 +591,17 @@ namespace PLR
         /// Returns the text after the last dot, without changing its case. A name with no dot
         /// returns the whole name.
         /// </summary>
-        public string checkFileExt(string filemane)
+        public string checkFileExt(string fileName)
         {
-            return filemane.Split('.').Last();
+            return fileName.Split('.').Last();
         }
 
         /// <summary>
         /// Returns the text before the first dot: "a.b.txt" gives "a".
         /// </summary>
-        public string getFileWithoutExt(string filemane)
+        public string getFileWithoutExt(string fileName)
         {
-            return filemane.Split('.')[0];
+            return fileName.Split('.')[0];
         }
 
         private void Word_To_RTF(string src, string dest)
@@ -765,18 +765,18 @@ namespace PLR
                         MyMessageBox.Show("Articles added successfully", "Content Pressor - Add Bulk Articles");
                 }
             }
-            catch (Exception ex2)
+            catch (Exception ex)
             {
                 // Directory.GetFiles fails with this message when the chosen path is a file. The
                 // match depends on the exact message wording.
-                if (ex2.Message.Contains("The directory name is invalid."))
+                if (ex.Message.Contains("The directory name is invalid."))
                     MyMessageBox.Show("Please drag the folder into the box, files are not allowed ",
                         "Content Pressor - Add Bulk Articles");
                 else
                     MyMessageBox.Show("Error while operation. Please check for selected parameters",
                         "Content Pressor - Add Bulk Articles");
-                var errorLog2 = new ErrorLog();
-                errorLog2.LogError(ex2.ToString());
+                var errorLog = new ErrorLog();
+                errorLog.LogError(ex.ToString());
             }
 
             // Reloads the lists and checks the limit again, which may close the form.
@@ -796,18 +796,18 @@ namespace PLR
             {
                 if (e.Data.GetDataPresent(DataFormats.FileDrop))
                 {
-                    var array = (string[])e.Data.GetData(DataFormats.FileDrop);
+                    var droppedPaths = (string[])e.Data.GetData(DataFormats.FileDrop);
                     // Only the first dropped item is used, and it is expected to be a folder.
                     // Dropping a file makes GetFiles throw, and the error is logged.
-                    txtLocateFolder.Text = getFilename(array[0]);
-                    FolderPath = array[0];
+                    txtLocateFolder.Text = getFilename(droppedPaths[0]);
+                    FolderPath = droppedPaths[0];
                     var files = Directory.GetFiles(FolderPath);
                     var articleCount = 0;
                     for (var i = 0; i < files.Length; i++)
                     {
-                        var filemane = getFilename(files[i]);
-                        var text = checkFileExt(filemane);
-                        if (text == "txt" || text == "doc" || text == "docx")
+                        var fileName = getFilename(files[i]);
+                        var extension = checkFileExt(fileName);
+                        if (extension == "txt" || extension == "doc" || extension == "docx")
                         {
                             txtArticleContent.Text = txtArticleContent.Text + getFilename(files[i]) +
                                                      Environment.NewLine;

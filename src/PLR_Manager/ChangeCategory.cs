@@ -141,9 +141,9 @@ namespace PLR_Manager
             {
                 string sourcePath = "";
 
-                string tagetFilePath = "C:\\\\PLR";
+                string folderName = "C:\\\\PLR";
 
-                sourcePath = Path.Combine(tagetFilePath, "Articles");
+                sourcePath = Path.Combine(folderName, "Articles");
 
                 openFileDialog_Browse.InitialDirectory = sourcePath;
                 DialogResult result = openFileDialog_Browse.ShowDialog();
@@ -246,9 +246,9 @@ namespace PLR_Manager
         /// Returns the text after the last dot in lower case, e.g. "a.b.TXT" gives "txt". A name
         /// with no dot comes back whole.
         /// </summary>
-        public string checkFileExt(string filemane)
+        public string checkFileExt(string fileName)
         {
-            string str = filemane;
+            string str = fileName;
             string[] res = str.Split('.');
             string ext = res[res.Length - 1].ToLower();
             return ext;
@@ -284,9 +284,9 @@ namespace PLR_Manager
 
                 var Article = txtArticleTitle.Text;
 
-                string tagetFilePath = ("C:\\\\PLR");
+                string folderName = ("C:\\\\PLR");
 
-                string targetFile = Path.Combine(tagetFilePath, "Articles");
+                string targetFile = Path.Combine(folderName, "Articles");
                 targetFile = targetFile + "\\" + Cat + "\\" + openFileDialog_Browse.SafeFileName;
 
                 string srcPath = txtOpenFile.Text;
@@ -297,7 +297,7 @@ namespace PLR_Manager
                 // is moved to the selected category (local Cat).
                 if(srcPath =="")
                 {
-                    string sourcePath = Path.Combine(tagetFilePath, "Articles");
+                    string sourcePath = Path.Combine(folderName, "Articles");
                     srcPath = sourcePath + "\\" + cat + "\\" +  article + ".txt";
                     targetFile = sourcePath + "\\" + Cat + "\\" + article + ".txt";
                     fileType = "txt";

@@ -374,17 +374,17 @@ namespace PLR_Manager
                     path = System.IO.Path.Combine(folderName, "Articles");
                     
 
-                    DataSet d1 = new PLR_Manager.Data.PLRDbDataSet();
+                    DataSet dsArticle = new PLR_Manager.Data.PLRDbDataSet();
                     oleDbDataAdapter1.SelectCommand.CommandText = "SELECT * FROM Articles WHERE Title = '" + EscapeSql(title) + "'";
-                    d1.Clear();
-                    oleDbDataAdapter1.Fill(d1.Tables["Articles"]);
+                    dsArticle.Clear();
+                    oleDbDataAdapter1.Fill(dsArticle.Tables["Articles"]);
                     // Rows[0] is read before the count check, so a title with no row throws here
                     // and ends in the catch's "No articles present" message.
-                    DataRow d1r = d1.Tables["Articles"].Rows[0];
+                    DataRow drArticle = dsArticle.Tables["Articles"].Rows[0];
 
                     // A title stored in more than one category gives no single folder, so no file
                     // is opened.
-                    if (d1.Tables["Articles"].Rows.Count > 1)
+                    if (dsArticle.Tables["Articles"].Rows.Count > 1)
                     {
                         MyMessageBox.Show("Can not open file. More than one article found with the name: " + title, "Content Pressor - Open Article File");
                     }
@@ -392,7 +392,7 @@ namespace PLR_Manager
                     {
                         // Column 1 of SELECT * is taken as the category, so this depends on the
                         // column order of the Articles table. Other places use the column name.
-                        string categoryName = d1r[1].ToString();
+                        string categoryName = drArticle[1].ToString();
 
                         path = path + "\\" + categoryName;
 
@@ -449,19 +449,19 @@ namespace PLR_Manager
                     categoryFilter = "";
                 }
 
-                DataSet d1 = new PLR_Manager.Data.PLRDbDataSet();
+                DataSet dsArticle = new PLR_Manager.Data.PLRDbDataSet();
                 // On the articles tab the row must also match the category selected in lstCat; a
                 // search result may be in any category, so its title alone is looked up. With no
                 // match, Rows[0] throws and the catch opens the form without article data.
                 oleDbDataAdapter1.SelectCommand.CommandText = "SELECT * FROM Articles WHERE Title = '" + EscapeSql(title) + "'" + categoryFilter;
-                d1.Clear();
-                oleDbDataAdapter1.Fill(d1.Tables["Articles"]);
-                DataRow d1r = d1.Tables["Articles"].Rows[0];
-                string categoryName = d1r["Category"].ToString();
+                dsArticle.Clear();
+                oleDbDataAdapter1.Fill(dsArticle.Tables["Articles"]);
+                DataRow drArticle = dsArticle.Tables["Articles"].Rows[0];
+                string categoryName = drArticle["Category"].ToString();
                 // DataRow lookups by name fall back to a case-insensitive match, so "subCategory"
                 // finds the SubCategory column.
-                string subCategoryName = d1r["subCategory"].ToString();
-                string description = d1r["Description"].ToString();
+                string subCategoryName = drArticle["subCategory"].ToString();
+                string description = drArticle["Description"].ToString();
 
                 string folderName = "C:\\\\PLR";
                 path = System.IO.Path.Combine(folderName, "Articles");
@@ -508,21 +508,21 @@ namespace PLR_Manager
                 {
                     DataSet ds = new PLR_Manager.Data.PLRDbDataSet();
                     DataSet ds2 = new PLR_Manager.Data.PLRDbDataSet();
-                    string[] strarr = null;
+                    string[] terms = null;
                     char[] charr = { ',' };
 
-                    strarr = search.Split(charr).Select(term => term.Trim()).Where(term => term != "").ToArray();
+                    terms = search.Split(charr).Select(term => term.Trim()).Where(term => term != "").ToArray();
 
                     ds2 = new PLR_Manager.Data.PLRDbDataSet();
 
                     int i = 0;
 
-                    for (i = 0; i < strarr.Count(); i++)
+                    for (i = 0; i < terms.Count(); i++)
                     {
                         // Terms are split on commas and trimmed, and empty terms are dropped, so
                         // "diet, health," searches "diet" and "health". Title is searched for each
                         // term first, then Description.
-                        oleDbDataAdapter1.SelectCommand.CommandText = "SELECT * FROM Articles WHERE Title like '%" + EscapeSql(strarr[i]) + "%'";
+                        oleDbDataAdapter1.SelectCommand.CommandText = "SELECT * FROM Articles WHERE Title like '%" + EscapeSql(terms[i]) + "%'";
                         // ds is never cleared between fills, so its Articles table gathers the
                         // matches of every term and both columns. Merge copies that growing table
                         // into ds2 on each pass, and the distinct step below drops the repeats.
@@ -530,9 +530,9 @@ namespace PLR_Manager
                         ds2.Merge(ds.Tables["Articles"]);
                     }
 
-                    for (i = 0; i < strarr.Count(); i++)
+                    for (i = 0; i < terms.Count(); i++)
                     {
-                        oleDbDataAdapter1.SelectCommand.CommandText = "SELECT * FROM Articles WHERE Description like '%" + EscapeSql(strarr[i]) + "%'";
+                        oleDbDataAdapter1.SelectCommand.CommandText = "SELECT * FROM Articles WHERE Description like '%" + EscapeSql(terms[i]) + "%'";
                         oleDbDataAdapter1.Fill(ds.Tables["Articles"]);
                         ds2.Merge(ds.Tables["Articles"]);
                     }
@@ -702,14 +702,14 @@ namespace PLR_Manager
                         DataRowView drv = (DataRowView)lstSearch.SelectedItems[count];
                         string title = drv["Title"].ToString();
 
-                        DataSet d1 = new PLR_Manager.Data.PLRDbDataSet();
+                        DataSet dsArticle = new PLR_Manager.Data.PLRDbDataSet();
                         // The category comes from the first row with exactly this title, the row
                         // that the delete below removes.
                         oleDbDataAdapter1.SelectCommand.CommandText = "SELECT * FROM Articles WHERE Title = '" + EscapeSql(title) + "'";
-                        d1.Clear();
-                        oleDbDataAdapter1.Fill(d1.Tables["Articles"]);
-                        DataRow d1r = d1.Tables["Articles"].Rows[0];
-                        string categoryName = d1r[1].ToString();
+                        dsArticle.Clear();
+                        oleDbDataAdapter1.Fill(dsArticle.Tables["Articles"]);
+                        DataRow drArticle = dsArticle.Tables["Articles"].Rows[0];
+                        string categoryName = drArticle[1].ToString();
 
 
                         cmd = "Delete FROM Articles WHERE Title='" + EscapeSql(title) + "' and Category='" + EscapeSql(categoryName) + "'";
@@ -833,14 +833,14 @@ namespace PLR_Manager
                             DataRowView drv = (DataRowView)lstSearch.SelectedItems[count];
                             string title = drv["Title"].ToString();
 
-                            DataSet d1 = new PLR_Manager.Data.PLRDbDataSet();
+                            DataSet dsArticle = new PLR_Manager.Data.PLRDbDataSet();
                             oleDbDataAdapter1.SelectCommand.CommandText = "SELECT * FROM Articles WHERE Title = '" + EscapeSql(title) + "'";
-                            d1.Clear();
-                            oleDbDataAdapter1.Fill(d1.Tables["Articles"]);
-                            DataRow d1r = d1.Tables["Articles"].Rows[0];
-                            string categoryName = d1r[1].ToString();
-                            string subcategoryName = d1r[2].ToString();
-                            string description = d1r[4].ToString();
+                            dsArticle.Clear();
+                            oleDbDataAdapter1.Fill(dsArticle.Tables["Articles"]);
+                            DataRow drArticle = dsArticle.Tables["Articles"].Rows[0];
+                            string categoryName = drArticle[1].ToString();
+                            string subcategoryName = drArticle[2].ToString();
+                            string description = drArticle[4].ToString();
 
                             catPath = catPath + "\\" + categoryName + "\\" + title.ToString().Trim();
                             string tempPath = folderB.SelectedPath + "\\" + title.ToString().Trim();
@@ -1179,23 +1179,23 @@ namespace PLR_Manager
                     string folderName = "C:\\\\PLR";
                     path = System.IO.Path.Combine(folderName, "Articles");                   
 
-                    DataSet d1 = new PLR_Manager.Data.PLRDbDataSet();
+                    DataSet dsArticle = new PLR_Manager.Data.PLRDbDataSet();
                     oleDbDataAdapter1.SelectCommand.CommandText = "SELECT * FROM Articles WHERE Title = '" + EscapeSql(title) + "'";
-                    d1.Clear();
-                    oleDbDataAdapter1.Fill(d1.Tables["Articles"]);
-                    DataRow d1r = d1.Tables["Articles"].Rows[0];
+                    dsArticle.Clear();
+                    oleDbDataAdapter1.Fill(dsArticle.Tables["Articles"]);
+                    DataRow drArticle = dsArticle.Tables["Articles"].Rows[0];
 
                     // Rows[0] above already threw if no row matched, landing in the catch. Two or
                     // more rows stop the sync here.
-                    if (d1.Tables["Articles"].Rows.Count > 1)
+                    if (dsArticle.Tables["Articles"].Rows.Count > 1)
                     {
                         MyMessageBox.Show("Can not Syncronize file. More than one article found with the name: " + title, "Content Pressor - Sync Article File");
                         return;
                     }
                     
-                    string categoryName = d1r[1].ToString();
+                    string categoryName = drArticle[1].ToString();
                     // Category is read by position and subcategory by name.
-                    string subcategoryName = d1r["SubCategory"].ToString();
+                    string subcategoryName = drArticle["SubCategory"].ToString();
                     path = path + "\\" + categoryName;
 
                     if (!System.IO.Directory.Exists(path))

@@ -229,15 +229,15 @@ namespace PLR_Manager
         }
 
         /// <summary>
-        /// Returns true when the stored article count plus InItCount is over 2000.
+        /// Returns true when the stored article count plus newArticleCount is over 2000.
         /// </summary>
-        private bool CheckArticleCount(int InItCount)
+        private bool CheckArticleCount(int newArticleCount)
         {
             dsArticleCount = new PLRDbDataSet();
             oleDbDataAdapter1.SelectCommand.CommandText = "SELECT ID FROM Articles";
             oleDbDataAdapter1.SelectCommand.Parameters.Clear();
             oleDbDataAdapter1.Fill(dsArticleCount.Tables[0]);
-            return dsArticleCount.Tables[0].Rows.Count + InItCount > 2000;
+            return dsArticleCount.Tables[0].Rows.Count + newArticleCount > 2000;
         }
 
         private void lstCategory_SelectedIndexChanged(object sender, EventArgs e)
