@@ -469,8 +469,6 @@ namespace PLR
                         lstSubcategory.DisplayMember = "SubCategory";
                         lstSubcategory.ValueMember = "SubCategory";
                     }
-
-                    var dataTable = dataSet11.Tables[1];
                 }
             }
             catch (System.Data.OleDb.OleDbException)
@@ -620,7 +618,7 @@ namespace PLR
                     ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing,
                     ref missing, ref missing, ref missing, ref missingValue);
                 object rtfFormat = Word.WdSaveFormat.wdFormatRTF;
-                ((Word._Document)wordApplication.ActiveDocument).SaveAs(ref destFile, ref rtfFormat, ref missing,
+                wordApplication.ActiveDocument.SaveAs(ref destFile, ref rtfFormat, ref missing,
                     ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing,
                     ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
             }

@@ -158,9 +158,9 @@ namespace PLR_Manager
                 }
                 
                 // The title is the text before the first dot, e.g. "my.article.txt" gives "my".
-                var outputstr = (openFileDialog_Browse.SafeFileName).Trim();
+                var outputstr = openFileDialog_Browse.SafeFileName.Trim();
                 string[] resultarray = outputstr.Split('.');
-                txtArticleTitle.Text = resultarray[0].ToString(); ;
+                txtArticleTitle.Text = resultarray[0];
 
                 var filetype = checkFileExt(openFileDialog_Browse.SafeFileName);
 
@@ -248,10 +248,8 @@ namespace PLR_Manager
         /// </summary>
         public string checkFileExt(string fileName)
         {
-            string str = fileName;
-            string[] res = str.Split('.');
-            string ext = res[res.Length - 1].ToLower();
-            return ext;
+            string[] res = fileName.Split('.');
+            return res[res.Length - 1].ToLower();
         }
         private void btnAddUpdate_Click(object sender, EventArgs e)
         {
@@ -284,7 +282,7 @@ namespace PLR_Manager
 
                 var Article = txtArticleTitle.Text;
 
-                string folderName = ("C:\\\\PLR");
+                string folderName = "C:\\\\PLR";
 
                 string targetFile = Path.Combine(folderName, "Articles");
                 targetFile = targetFile + "\\" + Cat + "\\" + openFileDialog_Browse.SafeFileName;
@@ -393,13 +391,12 @@ namespace PLR_Manager
                     File.Move(targetFile, srcPath);
                     throw new InvalidOperationException("No article " + Article + " in the category " + oldCat);
                 }
-                string pathf = targetFile;
 
                 if (oldFiletype == "txt")
                 {
                     // FileMode.Create truncates the moved file and replaces it with the edited
                     // text. Only .txt articles are rewritten.
-                    using (FileStream fileStream = new FileStream(pathf, FileMode.Create))
+                    using (FileStream fileStream = new FileStream(targetFile, FileMode.Create))
                     {
                         using (StreamWriter writer = new StreamWriter(fileStream))
                         {

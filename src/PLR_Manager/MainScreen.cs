@@ -5,7 +5,6 @@ using System.Data.OleDb;
 using System.Data;
 using System.IO;
 using PLR;
-using PLR_Manager;
 
 namespace PLR_Manager
 {
@@ -54,7 +53,6 @@ namespace PLR_Manager
                 }
 
 
-                DataTable dataTblCat = dataSet11.Tables[1];
                 lstArticle.DisplayMember = "";
                 lstArticle.ValueMember = "";
 
@@ -160,8 +158,7 @@ namespace PLR_Manager
                     // Fills table 0 of a fresh data set, so the row count is the number of
                     // articles.
                     oleDbDataAdapter1.Fill(dataSet16.Tables[0]);
-                    int TotalRow = 0;
-                    TotalRow = dataSet16.Tables[0].Rows.Count;
+                    int TotalRow = dataSet16.Tables[0].Rows.Count;
                     lblStatistic.Text = "Total Articles: " + TotalRow.ToString();
 
                     oleDbDataAdapter1.SelectCommand.CommandText = "SELECT * FROM Category";
@@ -206,7 +203,6 @@ namespace PLR_Manager
                     lstSubCat.DisplayMember = "SubCategory";
                     lstSubCat.ValueMember = "SubCategory";
 
-                    DataTable dataTblSubCat = dataSet11.Tables[1];
                     lstArticle.DisplayMember = "";
                     lstArticle.ValueMember = "";
 
@@ -508,12 +504,7 @@ namespace PLR_Manager
                 {
                     DataSet ds = new PLR_Manager.Data.PLRDbDataSet();
                     DataSet ds2 = new PLR_Manager.Data.PLRDbDataSet();
-                    string[] terms = null;
-                    char[] charr = { ',' };
-
-                    terms = search.Split(charr).Select(term => term.Trim()).Where(term => term != "").ToArray();
-
-                    ds2 = new PLR_Manager.Data.PLRDbDataSet();
+                    string[] terms = search.Split(',').Select(term => term.Trim()).Where(term => term != "").ToArray();
 
                     int i = 0;
 
@@ -717,7 +708,7 @@ namespace PLR_Manager
                         CMD.ExecuteNonQuery();
 
                         path = System.IO.Path.Combine(folderName, "Articles");
-                        path = path + "\\" + categoryName.ToString();
+                        path = path + "\\" + categoryName;
                         string removePath1 = path + "\\" + title;
 
                         if (System.IO.File.Exists(removePath1 + ".txt"))
@@ -798,8 +789,8 @@ namespace PLR_Manager
                             // loop. Without the reset, the next title would be appended to the
                             // previous file's path. Titles are trimmed here but not in open, sync
                             // or delete.
-                            catPath = catPath + "\\" + lstCat.SelectedValue + "\\" + title.ToString().Trim();
-                            string tempPath = folderB.SelectedPath + "\\" + title.ToString().Trim();
+                            catPath = catPath + "\\" + lstCat.SelectedValue + "\\" + title.Trim();
+                            string tempPath = folderB.SelectedPath + "\\" + title.Trim();
 
                             if (System.IO.File.Exists(catPath + ".txt"))
                             {
@@ -818,7 +809,6 @@ namespace PLR_Manager
                             }
 
                             catPath = System.IO.Path.Combine(folderName, "Articles");
-                            tempPath = "";
                             count++;
                         }
                     }
@@ -839,11 +829,9 @@ namespace PLR_Manager
                             oleDbDataAdapter1.Fill(dsArticle.Tables["Articles"]);
                             DataRow drArticle = dsArticle.Tables["Articles"].Rows[0];
                             string categoryName = drArticle[1].ToString();
-                            string subcategoryName = drArticle[2].ToString();
-                            string description = drArticle[4].ToString();
 
-                            catPath = catPath + "\\" + categoryName + "\\" + title.ToString().Trim();
-                            string tempPath = folderB.SelectedPath + "\\" + title.ToString().Trim();
+                            catPath = catPath + "\\" + categoryName + "\\" + title.Trim();
+                            string tempPath = folderB.SelectedPath + "\\" + title.Trim();
 
                             if (System.IO.File.Exists(catPath + ".txt"))
                             {
@@ -859,7 +847,6 @@ namespace PLR_Manager
                             }
 
                             catPath = System.IO.Path.Combine(folderName, "Articles");
-                            tempPath = "";
                             count++;
                         }
                     }
