@@ -487,8 +487,8 @@ namespace PLR
             dsArticleCount = new PLRDbDataSet();
             oleDbDataAdapter1.SelectCommand.CommandText = "SELECT ID FROM Articles";
             oleDbDataAdapter1.SelectCommand.Parameters.Clear();
-            oleDbDataAdapter1.Fill(dsArticleCount.Tables[0]);
-            var num = dsArticleCount.Tables[0].Rows.Count;
+            oleDbDataAdapter1.Fill(dsArticleCount.Tables["Articles"]);
+            var num = dsArticleCount.Tables["Articles"].Rows.Count;
             num += newArticleCount;
             if (num > 2000) result = true;
             return result;

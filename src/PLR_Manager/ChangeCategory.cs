@@ -184,8 +184,8 @@ namespace PLR_Manager
                 // asks for a file from the article store.
                 DataRow dr = dataSet14.Tables["Articles"].Rows[0];
 
-                string Cat = dr[1].ToString();
-                string Subcat = dr[2].ToString();
+                string Cat = dr["Category"].ToString();
+                string Subcat = dr["SubCategory"].ToString();
                 string Desc = dr["Description"].ToString();
                 txtArticleContent.Text = Desc;
 

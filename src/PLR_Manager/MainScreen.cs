@@ -155,10 +155,10 @@ namespace PLR_Manager
                 {
                     dataSet16 = new PLR_Manager.Data.PLRDbDataSet();
                     oleDbDataAdapter1.SelectCommand.CommandText = "SELECT ID FROM Articles";
-                    // Fills table 0 of a fresh data set, so the row count is the number of
-                    // articles.
-                    oleDbDataAdapter1.Fill(dataSet16.Tables[0]);
-                    int TotalRow = dataSet16.Tables[0].Rows.Count;
+                    // Fills the Articles table of a fresh data set, so the row count is the
+                    // number of articles.
+                    oleDbDataAdapter1.Fill(dataSet16.Tables["Articles"]);
+                    int TotalRow = dataSet16.Tables["Articles"].Rows.Count;
                     lblStatistic.Text = "Total Articles: " + TotalRow.ToString();
 
                     oleDbDataAdapter1.SelectCommand.CommandText = "SELECT * FROM Category";
@@ -386,9 +386,7 @@ namespace PLR_Manager
                     }
                     else
                     {
-                        // Column 1 of SELECT * is taken as the category, so this depends on the
-                        // column order of the Articles table. Other places use the column name.
-                        string categoryName = drArticle[1].ToString();
+                        string categoryName = drArticle["Category"].ToString();
 
                         path = path + "\\" + categoryName;
 
@@ -550,7 +548,7 @@ namespace PLR_Manager
                     tcArticle.SelectedTab = tpSearch;
                     // ds holds the combined hits of all terms, so this is zero only when no term
                     // matched anything.
-                    if (ds.Tables[0].Rows.Count == 0)
+                    if (ds.Tables["Articles"].Rows.Count == 0)
                     {
                         txtArticle.Text = "";
                     }
@@ -700,7 +698,7 @@ namespace PLR_Manager
                         dsArticle.Clear();
                         oleDbDataAdapter1.Fill(dsArticle.Tables["Articles"]);
                         DataRow drArticle = dsArticle.Tables["Articles"].Rows[0];
-                        string categoryName = drArticle[1].ToString();
+                        string categoryName = drArticle["Category"].ToString();
 
 
                         cmd = "Delete FROM Articles WHERE Title='" + EscapeSql(title) + "' and Category='" + EscapeSql(categoryName) + "'";
@@ -828,7 +826,7 @@ namespace PLR_Manager
                             dsArticle.Clear();
                             oleDbDataAdapter1.Fill(dsArticle.Tables["Articles"]);
                             DataRow drArticle = dsArticle.Tables["Articles"].Rows[0];
-                            string categoryName = drArticle[1].ToString();
+                            string categoryName = drArticle["Category"].ToString();
 
                             catPath = catPath + "\\" + categoryName + "\\" + title.Trim();
                             string tempPath = folderB.SelectedPath + "\\" + title.Trim();
@@ -1180,8 +1178,7 @@ namespace PLR_Manager
                         return;
                     }
                     
-                    string categoryName = drArticle[1].ToString();
-                    // Category is read by position and subcategory by name.
+                    string categoryName = drArticle["Category"].ToString();
                     string subcategoryName = drArticle["SubCategory"].ToString();
                     path = path + "\\" + categoryName;
 

@@ -236,8 +236,8 @@ namespace PLR_Manager
             dsArticleCount = new PLRDbDataSet();
             oleDbDataAdapter1.SelectCommand.CommandText = "SELECT ID FROM Articles";
             oleDbDataAdapter1.SelectCommand.Parameters.Clear();
-            oleDbDataAdapter1.Fill(dsArticleCount.Tables[0]);
-            return dsArticleCount.Tables[0].Rows.Count + newArticleCount > 2000;
+            oleDbDataAdapter1.Fill(dsArticleCount.Tables["Articles"]);
+            return dsArticleCount.Tables["Articles"].Rows.Count + newArticleCount > 2000;
         }
 
         private void lstCategory_SelectedIndexChanged(object sender, EventArgs e)
